@@ -1,5 +1,4 @@
 using System;
-using PELDEBEX.ServerCluster.Extension;
 
 namespace PELDEBEX.ServerCluster.Extension.Example
 {

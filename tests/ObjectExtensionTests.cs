@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using PELDEBEX.ServerCluster.Common;
-using PELDEBEX.ServerCluster.Extension;
 using Xunit;
 
 namespace PELDEBEX.ServerCluster.Extension.Tests
