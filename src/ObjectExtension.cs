@@ -37,10 +37,9 @@ namespace PELDEBEX.ServerCluster.Extension
             get
             {
                 object value;
-                var has = Extensions.TryGetValue("IsRemoved", out value);
                 // A missing key reads as false, but a stored value of another type or null throws
                 // on the unboxing cast.
-                return has ? (bool) value : false;
+                return Extensions.TryGetValue("IsRemoved", out value) ? (bool) value : false;
             }
             set { Extensions["IsRemoved"] = value; }
         }
@@ -50,10 +49,9 @@ namespace PELDEBEX.ServerCluster.Extension
             get
             {
                 object value;
-                var has = Extensions.TryGetValue("Version", out value);
                 // The cast needs a boxed int; a long or other numeric type stored under "Version"
                 // throws instead of converting.
-                return has ? (int) value : 0;
+                return Extensions.TryGetValue("Version", out value) ? (int) value : 0;
             }
             set { Extensions["Version"] = value; }
         }
@@ -63,10 +61,9 @@ namespace PELDEBEX.ServerCluster.Extension
             get
             {
                 object value;
-                var has = Extensions.TryGetValue("Timestamp", out value);
                 // With no stored value the timestamp falls back to the SQL minimum date rather
                 // than DateTime.MinValue.
-                return has ? (DateTime)value : Constants.SqlMinimumDateTime;
+                return Extensions.TryGetValue("Timestamp", out value) ? (DateTime)value : Constants.SqlMinimumDateTime;
             }
             set { Extensions["Timestamp"] = value; }
         }
@@ -80,9 +77,8 @@ namespace PELDEBEX.ServerCluster.Extension
             get
             {
                 object value;
-                var has = Extensions.TryGetValue("Id", out value);
                 // An object with no "Id" entry reads as Guid.Empty until one is assigned.
-                return has ? (Guid) value : Guid.Empty;
+                return Extensions.TryGetValue("Id", out value) ? (Guid) value : Guid.Empty;
             }
             set { Extensions["Id"] = value; }
         }
