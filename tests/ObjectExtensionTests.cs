@@ -32,7 +32,7 @@ namespace PELDEBEX.ServerCluster.Extension.Tests
             Assert.Equal(Guid.Empty, model.Id);
             Assert.False(model.IsRemoved);
             Assert.Equal(0, model.Version);
-            Assert.Equal(new DateTime(1753, 1, 1), model.Timestamp);
+            Assert.Equal(Constants.SqlMinimumDateTime, model.Timestamp);
 
             var id = Guid.NewGuid();
             var timestamp = new DateTime(2024, 5, 6, 7, 8, 9);
